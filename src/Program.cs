@@ -56,14 +56,12 @@ namespace LORLENO.Script
         {
             foreach (string VarName in Variables.Keys)
             {
-                object Val = null;
-
                 try
                 {
                     // Clears each field the host names. Keys follow the same rule as in
                     // Initialize.
                     FieldInfo oField = this.GetType().GetField(VarName, BindingFlags.Public | BindingFlags.Static);
-                    oField.SetValue(this, Val);
+                    oField.SetValue(this, null);
                 }
                 catch (Exception E)
                 {
